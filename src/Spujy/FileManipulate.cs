@@ -18,7 +18,7 @@ namespace Spujy
 			{
 				FileInfo info = new FileInfo(f);
 				if ((info.Attributes & FileAttributes.Directory) != FileAttributes.Directory
-				&&  appl_path != f
+				&&  appl_path != info.FullName
 				&& !IsExsistsFile(prelist, f))
 				{
 					retList.Add(new FileObject(f));

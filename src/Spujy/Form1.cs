@@ -23,7 +23,7 @@ namespace Spujy
             {
                 var args = System.Environment.GetCommandLineArgs();
                 // AddFile is given the list's own FileList and its result replaces fileItems. That
-                // returned list is what drives the menu state and history below.
+                // returned list of new files is what drives the history below.
                 fileItems = listBoxFileView.FileList;
                 fileItems = listBoxFileView.AddFile(fileItems, args);
                 //メニューの設定
@@ -347,7 +347,7 @@ namespace Spujy
             Properties.Settings.Default.Save();
 
             //全てのメニューのリスト
-            var fileOpenFlag = files.Count > 0 ? true : false;
+            var fileOpenFlag = listBoxFileView.FileList.Count > 0 ? true : false;
             MainMenuFileClose.Enabled = fileOpenFlag;
             MainMenuFileExplorer.Enabled = fileOpenFlag;
             MainMenuFileHistoryDir.Enabled = fileHistoryDirFlag;
