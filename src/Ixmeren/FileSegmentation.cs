@@ -50,6 +50,10 @@ namespace Ixmeren
 				{
 					throw new Exception("パスワード設定エラー：パスワードがありません");
 				}
+				if (value.Length != 8)
+				{
+					throw new Exception("パスワード設定エラー：パスワードは8文字で設定してください");
+				}
 				this._password = value;
 			}
 		}

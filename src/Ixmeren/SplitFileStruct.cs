@@ -62,7 +62,7 @@ namespace Ixmeren
                         // File names are numbered from 1 while the header position starts at 0.
                         // With zeroPadding 3, the first part is named aftname001 followed by
                         // afttype.
-                        string path = string.Format(aftpath + @"\" + aftname + @"{0:D" + zeroPadding + "}" + afttype, position + 1);
+                        string path = string.Format(@"{0}\{1}{2:D" + zeroPadding + "}{3}", aftpath, aftname, position + 1, afttype);
                         File.WriteAllBytes(path, bytes);
 
                         position++;
@@ -160,7 +160,10 @@ namespace Ixmeren
                 fileStream = new FileStream(fileInfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
                 //ハッシュ値を取得する
-                messagedigest = BitConverter.ToString(MD5.Create().ComputeHash(fileStream));
+                using (MD5 md5 = MD5.Create())
+                {
+                    messagedigest = BitConverter.ToString(md5.ComputeHash(fileStream));
+                }
                 // This gives 32 lowercase hex characters without dashes. Stored as UTF-16 they
                 // take 64 bytes.
                 messagedigest = messagedigest.ToLower();

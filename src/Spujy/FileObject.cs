@@ -143,9 +143,10 @@ namespace Spujy
 			{
 				if (this.Type != ".seg")
 				{
-					using (FileStream fs = new FileStream(this.fInfo.FullName, FileMode.Open))
+					using (FileStream fs = new FileStream(this.fInfo.FullName, FileMode.Open, FileAccess.Read))
+					using (MD5 md5 = MD5.Create())
 					{
-						code = BitConverter.ToString(MD5.Create().ComputeHash(fs));
+						code = BitConverter.ToString(md5.ComputeHash(fs));
 						code = code.ToLower();
 						code = code.Replace("-", "");
 					}

@@ -21,6 +21,11 @@ namespace Spujy
             var fileItems = new List<FileObject>();
             try
             {
+                //出力先フォルダ指定テキストボックスの入力候補の設定
+                AutoCompList = new AutoCompleteStringCollection();
+                // AutoCompList has to be created before SetMenuItemFileEntryDir below, which
+                // clears and fills it, and before a file named on the command line can throw.
+                textBoxExportFolder.AutoCompleteCustomSource = AutoCompList;
                 var args = System.Environment.GetCommandLineArgs();
                 // AddFile is given the list's own FileList and its result replaces fileItems. That
                 // returned list of new files is what drives the history below.
@@ -28,11 +33,6 @@ namespace Spujy
                 fileItems = listBoxFileView.AddFile(fileItems, args);
                 //メニューの設定
                 ChangeMenuItemEnable(ref fileItems);
-                //出力先フォルダ指定テキストボックスの入力候補の設定
-                AutoCompList = new AutoCompleteStringCollection();
-                // AutoCompList has to be created before SetMenuItemFileEntryDir below, which
-                // clears and fills it.
-                textBoxExportFolder.AutoCompleteCustomSource = AutoCompList;
             }
             catch (Exception ex)
             {
@@ -572,6 +572,15 @@ namespace Spujy
                     selectedIndices[i] = listBoxFileView.SelectedIndices[i];
                 }
                 string list = "";
+                foreach (var old in PropertyViewBox.Controls.OfType<Control>().ToArray())
+                {
+                    var oldPB = old as PictureBox;
+                    if (oldPB != null && oldPB.Image != null)
+                    {
+                        oldPB.Image.Dispose();
+                    }
+                    old.Dispose();
+                }
                 PropertyViewBox.Controls.Clear();
                 int count = selectedIndices.Length;
                 for (int i = 0; i < count; i++)
@@ -585,6 +594,7 @@ namespace Spujy
                         //ファイルアイコンを表示する
                         Icon myIcon = Icon.ExtractAssociatedIcon(path);
                         Image myBitmap = myIcon.ToBitmap();
+                        myIcon.Dispose();
                         PictureBox objPB = new PictureBox();
                         objPB.Size = new Size(32, 32);
                         objPB.Location = new System.Drawing.Point(0, i * 65);

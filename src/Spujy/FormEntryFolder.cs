@@ -145,8 +145,12 @@ namespace Spujy
 				int upperIndex = selectIndex - 1;
 				String upperValue = this.checkedListBoxEntryFolder.Items[upperIndex].ToString();
 				String selectValue = this.checkedListBoxEntryFolder.Items[selectIndex].ToString();
+				bool upperChecked = this.checkedListBoxEntryFolder.GetItemChecked(upperIndex);
+				bool selectChecked = this.checkedListBoxEntryFolder.GetItemChecked(selectIndex);
 				this.checkedListBoxEntryFolder.Items[upperIndex] = selectValue;
 				this.checkedListBoxEntryFolder.Items[selectIndex] = upperValue;
+				this.checkedListBoxEntryFolder.SetItemChecked(upperIndex, selectChecked);
+				this.checkedListBoxEntryFolder.SetItemChecked(selectIndex, upperChecked);
 				this.checkedListBoxEntryFolder.SetSelected(selectIndex, false);
 				this.checkedListBoxEntryFolder.SetSelected(upperIndex, true);
 			}
@@ -165,8 +169,12 @@ namespace Spujy
 				int lowerIndex = selectIndex + 1;
 				String lowerValue = this.checkedListBoxEntryFolder.Items[lowerIndex].ToString();
 				String selectValue = this.checkedListBoxEntryFolder.Items[selectIndex].ToString();
+				bool lowerChecked = this.checkedListBoxEntryFolder.GetItemChecked(lowerIndex);
+				bool selectChecked = this.checkedListBoxEntryFolder.GetItemChecked(selectIndex);
 				this.checkedListBoxEntryFolder.Items[lowerIndex] = selectValue;
 				this.checkedListBoxEntryFolder.Items[selectIndex] = lowerValue;
+				this.checkedListBoxEntryFolder.SetItemChecked(lowerIndex, selectChecked);
+				this.checkedListBoxEntryFolder.SetItemChecked(selectIndex, lowerChecked);
 				this.checkedListBoxEntryFolder.SetSelected(selectIndex, false);
 				this.checkedListBoxEntryFolder.SetSelected(lowerIndex, true);
 			}

@@ -36,7 +36,10 @@ namespace Spujy.Tests
 			var list = In<CheckedListBox>(dialog, "checkedListBoxEntryFolder");
 			Assert.Equal(f, list.Items.Cast<string>());
 
+			// チェックは移動したフォルダについていき、削除されるのはそのフォルダ
 			list.SetItemChecked(1, true);
+			list.SelectedIndex = 1;
+			In<Button>(dialog, "btnLower").PerformClick();
 			In<Button>(dialog, "btnDelete").PerformClick();
 			Assert.Equal(new[] { f[0], f[2], f[3] }, list.Items.Cast<string>());
 			list.SelectedIndex = 0;

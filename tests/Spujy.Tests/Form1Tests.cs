@@ -62,6 +62,13 @@ namespace Spujy.Tests
 			Drop(root, NewFile("b.txt", 20), a, Application.ExecutablePath);
 			Assert.Equal(new[] { "a.txt", "b.txt" }, Items);
 			Assert.Equal("ファイル数:2", Status);
+			// 他のプログラムが読み取り専用で開いているファイルも追加できる
+			var held = NewFile("held.txt", 10);
+			using (new FileStream(held, FileMode.Open, FileAccess.Read, FileShare.Read))
+			{
+				Assert.Empty(Answering(DialogResult.OK, () => Drop(held)));
+			}
+			Assert.Equal(new[] { "a.txt", "b.txt", "held.txt" }, Items);
 			Drop(a);
 			Assert.True(Menu("MainMenuFileClose").Enabled);
 		}
@@ -96,6 +103,14 @@ namespace Spujy.Tests
 			Assert.Equal("ファイル数:3  選択ファイル数:2", Status);
 			Assert.True(Find<Button>("btnFileSplit").Enabled);
 			Assert.False(Find<Button>("btnFileRestore").Enabled);
+
+			// 選択を変えると前の表示の部品と画像は破棄される
+			var shown = panel.Controls.OfType<PictureBox>().First();
+			var image = shown.Image;
+			Select(2);
+			Assert.True(shown.IsDisposed);
+			Assert.Throws<ArgumentException>(() => image.Width);
+			Assert.Single(panel.Controls.OfType<PictureBox>());
 		}
 
 		[Fact]

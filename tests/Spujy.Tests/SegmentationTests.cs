@@ -84,7 +84,7 @@ namespace Spujy.Tests
 		}
 
 		[Fact]
-		public void PasswordIsAlwaysEightCharactersAndRefusesLongerOnes()
+		public void PasswordIsAlwaysEightCharactersAndOthersAreRefused()
 		{
 			var builtIn = Password.checkPassword(3, "");
 			Assert.Equal(8, builtIn.Length);
@@ -97,6 +97,11 @@ namespace Spujy.Tests
 
 			var ex = Assert.Throws<Exception>(() => Password.checkPassword(3, "123456789"));
 			Assert.Contains("8文字", ex.Message);
+
+			// 分割ファイルのパスワード欄は8文字分なので、ライブラリも8文字以外を受けない
+			var seg = new Segmentation();
+			Assert.Contains("8文字", Assert.Throws<Exception>(() => seg.Password = "abc").Message);
+			Assert.Contains("8文字", Assert.Throws<Exception>(() => seg.Password = "123456789").Message);
 		}
 
 		[Fact]
