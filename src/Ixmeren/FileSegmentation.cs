@@ -23,8 +23,7 @@ namespace Ixmeren
 			ProgramId = new byte[] { 0xFF, 0xFE, 0xFC, 0xFB, 0xFF, 0xFE, 0xFC, 0xFB };
 			Separate = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
 			MessageDigest = new byte[64];
-			var pass = new byte[16];
-			Password = pass;
+			Password = new byte[16];
 			FileName = new byte[0];
 			Contents = new byte[0];
 			SegmentPosition = new byte[1];

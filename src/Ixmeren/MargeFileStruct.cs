@@ -20,7 +20,7 @@ namespace Ixmeren
                 bool valid = false;
 
                 // 1.プログラムIDを調べる
-                valid = isValidProrerty(ref bytes, 0, ProgramId);
+                valid = isValidProperty(ref bytes, 0, ProgramId);
                 if (!valid)
                 {
                     throw new Exception("結合できないファイルが存在します。");
@@ -124,7 +124,7 @@ namespace Ixmeren
             length += Separate.Length;
             valid = bytes.Length > length;
             if (!valid) return valid;
-            valid = isValidProrerty(ref bytes, pos1, Separate);
+            valid = isValidProperty(ref bytes, pos1, Separate);
             if (!valid) return valid;
 
 
@@ -169,7 +169,7 @@ namespace Ixmeren
             length += Separate.Length;
             valid = bytes.Length > length;
             if (!valid) return valid;
-            valid = isValidProrerty(ref bytes, pos1, Separate);
+            valid = isValidProperty(ref bytes, pos1, Separate);
             if (!valid) return valid;
             
             
@@ -188,7 +188,7 @@ namespace Ixmeren
         /// </summary>
         /// <param name="bytes">ファイル</param>
         /// <param name="pos1st">位置</param>
-        private bool isValidProrerty(ref byte[] bytes, int pos1st, byte[] prop)
+        private bool isValidProperty(ref byte[] bytes, int pos1st, byte[] prop)
         {
             // ファイル長は満たすか
             bool ret = bytes.Length >= prop.Length + pos1st;
