@@ -109,7 +109,7 @@ namespace Ixmeren
 				String name = System.IO.Path.GetFileNameWithoutExtension(afterfilepath);
 				String ext = System.IO.Path.GetExtension(afterfilepath);
 				splitFile = new SplitFileStruct(basepath, Password, Common.BytesReadFile(basepath), splitsize);
-				splitFile.GetSegmentList(dir, name, this.FileNameZeroPadding, ext);
+				splitFile.WriteSegmentFiles(dir, name, this.FileNameZeroPadding, ext);
 			}
 			catch (Exception e)
 			{

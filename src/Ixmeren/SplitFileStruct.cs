@@ -17,7 +17,7 @@ namespace Ixmeren
                 Contents = content;
                 // MessageDigest, Password, FileName and Contents must be set first, because the
                 // part count is computed from their lengths.
-                SegmentLength = GetSegmentFileSize(size);
+                SegmentLength = GetSegmentCount(size);
                 // This is the full size of each part file, header included, not the data size.
                 SegmentByteSize = size;
             }
@@ -27,7 +27,7 @@ namespace Ixmeren
             }
         }
 
-        internal void GetSegmentList(string aftpath, string aftname, int zeroPadding, string afttype)
+        internal void WriteSegmentFiles(string aftpath, string aftname, int zeroPadding, string afttype)
         {
             try
             {
@@ -191,8 +191,8 @@ namespace Ixmeren
         }
 
 
-        // 分割ファイルサイズ数の取得
-        private byte[] GetSegmentFileSize(int size)
+        // 分割ファイル数の取得
+        private byte[] GetSegmentCount(int size)
         {
             int count = 0;
             int headerlen = 0;
