@@ -6,7 +6,7 @@ namespace Spujy
 	public class FileListBox : ListBox
 	{
 		public List<FileObject> FileList = new List<FileObject>();
-		private SortManaged magegedSort = new SortManaged();
+		private SortManaged managedSort = new SortManaged();
 
 		public List<FileObject> AddFile(List<FileObject> prelist, string[] files)
 		{
@@ -30,7 +30,7 @@ namespace Spujy
 			Items.Clear();
 			List<FileObject> workList = this.FileList;
 			this.FileList = new List<FileObject>();
-			IEnumerable<FileObject> sortData = magegedSort.Sort(workList, order);
+			IEnumerable<FileObject> sortData = managedSort.Sort(workList, order);
 			foreach (FileObject obj in sortData)
 			{
 				this.FileList.Add(obj);

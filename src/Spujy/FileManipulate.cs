@@ -19,7 +19,7 @@ namespace Spujy
 				FileInfo info = new FileInfo(f);
 				if ((info.Attributes & FileAttributes.Directory) != FileAttributes.Directory
 				&&  appl_path != info.FullName
-				&& !IsExsistsFile(prelist, f))
+				&& !IsExistsFile(prelist, f))
 				{
 					retList.Add(new FileObject(f));
 				}
@@ -27,7 +27,7 @@ namespace Spujy
 			return retList;
 		}
 
-		private static bool IsExsistsFile(List<FileObject> list, string file)
+		private static bool IsExistsFile(List<FileObject> list, string file)
 		{
 			FileObject obj = list.Find(m => m.FullPath == file);
 			return obj != null;

@@ -407,7 +407,7 @@ namespace Spujy
                     historiesString += iCounter == 0 ? "" : "|";
                     historiesString += item;
                     var history = new HistoryMenuItemToolStrip(item);
-                    history.Click += ManuItemFileHistoryDirSubItem_Click;
+                    history.Click += MenuItemFileHistoryDirSubItem_Click;
                     MainMenuFileHistoryDir.DropDownItems.Add(history);
                     iCounter++;
                 }
@@ -416,7 +416,7 @@ namespace Spujy
             return historiesTable.Count() > 0 ? true : false;
         }
         //[履歴]のフォルダ表示（詳細画面）
-        private void ManuItemFileHistoryDirSubItem_Click(object sender, EventArgs e)
+        private void MenuItemFileHistoryDirSubItem_Click(object sender, EventArgs e)
         {
             string dir = ((HistoryMenuItemToolStrip)sender).PathName;
             if (Directory.Exists(dir))
@@ -460,7 +460,7 @@ namespace Spujy
                     historiesString += iCounter == 0 ? "" : "|";
                     historiesString += item;
                     var history = new HistoryMenuItemToolStrip(item);
-                    history.Click += ManuItemFileHistoryFileSubItem_Click;
+                    history.Click += MenuItemFileHistoryFileSubItem_Click;
                     MainMenuFileHistoryFile.DropDownItems.Add(history);
                     iCounter++;
                 }
@@ -469,7 +469,7 @@ namespace Spujy
             return historiesTable.Count() > 0 ? true : false;
         }
         //[履歴]のファイル表示（詳細画面）
-        private void ManuItemFileHistoryFileSubItem_Click(object sender, EventArgs e)
+        private void MenuItemFileHistoryFileSubItem_Click(object sender, EventArgs e)
         {
             string file = ((HistoryMenuItemToolStrip)sender).PathName;
             if (File.Exists(file))
@@ -516,7 +516,7 @@ namespace Spujy
                     historiesString += item;
                     AutoCompList.Add(item);
                     var history = new HistoryMenuItemToolStrip(item);
-                    history.Click += ManuItemFileEntryDirSubItem_Click;
+                    history.Click += MenuItemFileEntryDirSubItem_Click;
                     MainMenuFileEntryDir.DropDownItems.Add(history);
                     iCounter++;
                 }
@@ -524,7 +524,7 @@ namespace Spujy
             return historiesTable.Count() > 0 ? true : false;
         }
         //[暗号化ファイルフォルダ]のフォルダ表示（詳細画面）
-        private void ManuItemFileEntryDirSubItem_Click(object sender, EventArgs e)
+        private void MenuItemFileEntryDirSubItem_Click(object sender, EventArgs e)
         {
             string dir = ((HistoryMenuItemToolStrip)sender).PathName;
             if (Directory.Exists(dir))
