@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Reflection;
 using System.IO;
 using System.Security.Cryptography;
 using System.Collections.Generic;
@@ -11,7 +10,6 @@ namespace Spujy
 	{
 		public static List<FileObject> readFiles(List<FileObject> prelist, string[] files)
 		{
-			Assembly appassembly = Assembly.GetEntryAssembly();
 			String appl_path = Application.ExecutablePath;
 			List<FileObject> retList = new List<FileObject>();
 			foreach (String f in files)

@@ -156,8 +156,7 @@ namespace Spujy
 					code = GetSegFileStruct(path, "md5");
 				}
 				Byte[] b = Encoding.Unicode.GetBytes(code);
-				int h = (int)b[0];
-				return h % 16;
+				return b[0] % 16;
 			}
 			catch (Exception e)
 			{

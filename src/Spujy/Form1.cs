@@ -123,7 +123,7 @@ namespace Spujy
             }
             // Several selected files can share one folder. Distinct means each folder opens only
             // once, and the confirmation appears only when more than one distinct folder remains.
-            var selectedDirs = selectFolders.Select(p => p).Distinct();
+            var selectedDirs = selectFolders.Distinct();
             if (selectedDirs.Count() > 1)
             {
                 var dResult = MessageBox.Show("複数のエクスプローラを起動しようとしています。\r\nよろしいですか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -391,7 +391,7 @@ namespace Spujy
             // Distinct keeps the first occurrence, so folders of the files now in the list come
             // before older history entries. Only the first 10 are kept, and the joined result is
             // written back to HistoryFolders, which trims the stored history on every call.
-            var historiesTable = fileList.Select(x => x).Distinct();
+            var historiesTable = fileList.Distinct();
             // The return value reflects the whole de-duplicated list, not just the 10 shown. With
             // 12 distinct folders, the menu shows 10 and the method still returns true.
             int hCount = historiesTable.Count() > 10 ? 10 : historiesTable.Count();
@@ -446,7 +446,7 @@ namespace Spujy
             MainMenuFileHistoryFile.DropDownItems.Clear();
             // This works like the folder history but uses full file paths. Open files come first,
             // then older entries, capped at 10 and saved back to HistoryFiles.
-            var historiesTable = fileList.Select(x => x).Distinct();
+            var historiesTable = fileList.Distinct();
             int hCount = historiesTable.Count() > 10 ? 10 : historiesTable.Count();
             int iCounter = 0;
             foreach (var item in historiesTable)
@@ -501,7 +501,7 @@ namespace Spujy
             AutoCompList.Clear();
             // Unlike the two history lists, EntryFolders is only read here and never written back,
             // so entries beyond 10 stay in the settings.
-            var historiesTable = fileList.Select(x => x).Distinct();
+            var historiesTable = fileList.Distinct();
             int hCount = historiesTable.Count() > 10 ? 10 : historiesTable.Count();
             int iCounter = 0;
             foreach (var item in historiesTable)
